@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class Raycastcollisionright : MonoBehaviour
+{
+	
+	RaycastHit cast;
+	float height=3;
+	
+	void Start()
+	{
+	
+	}
+	
+	void Update()
+	{
+		
+		Debug.DrawRay (transform.position, transform.up, Color.white);
+		// Casts along world +X for up to height units; only an object named exactly Terrain
+		// counts.
+		if (Physics.Raycast (transform.position, Vector3.right, out cast, height)) {
+			if (cast.transform.name == "Terrain") {
+				touchscreen.isCrashed= true;
+			}
+		}
+		
+	}
+}
