@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class AxisCarController : MonoBehaviour {
+
+	public static float Brake, Race;
+}

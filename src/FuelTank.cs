@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FuelTank : MonoBehaviour {
+
+	public static float _currentFuel;
+}

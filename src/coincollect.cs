@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class coincollect : MonoBehaviour {
+
+	public static int i;
+}
