@@ -14,7 +14,7 @@ public class Raycastcollisionright : MonoBehaviour
 	void Update()
 	{
 		
-		Debug.DrawRay (transform.position, transform.up, Color.white);
+		Debug.DrawRay (transform.position, Vector3.right * height, Color.white);
 		// Casts along world +X for up to height units; only an object named exactly Terrain
 		// counts.
 		if (Physics.Raycast (transform.position, Vector3.right, out cast, height)) {

@@ -22,7 +22,7 @@ namespace UnityEngine
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 		public static Vector3 right => new Vector3(1, 0, 0);
-		public static Vector3 up => new Vector3(0, 1, 0);
+		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 	}
 
 	public struct Color { public static Color white; }
@@ -44,7 +44,6 @@ namespace UnityEngine
 	{
 		public string name;
 		public Vector3 position;
-		public Vector3 up = Vector3.up;
 	}
 
 	public class Texture2D
