@@ -35,9 +35,9 @@ fuel.SendMessage("Start");
 Console.WriteLine($"found {fuel.car.transform.name} and {fuel.fuelarea.transform.name}");
 foreach (var coins in new[] { 30, 50 })
 {
-	coincollect.i = coins;
+	coincollect.coins = coins;
 	fuel.OnTriggerEnter(truckCollider);
-	Console.WriteLine($"coins {coincollect.i}, fuel {FuelTank._currentFuel}, Brake {AxisCarController.Brake}, Race {AxisCarController.Race}, loadingbar "
+	Console.WriteLine($"coins {coincollect.coins}, fuel {FuelTank._currentFuel}, Brake {AxisCarController.Brake}, Race {AxisCarController.Race}, loadingbar "
 		+ $"{touchscreen.loadingbar}, iscollect {touchscreen.iscollect}, temp1 {touchscreen.temp1}, isfuelcollect {touchscreen.isfuelcollect}");
 }
 

@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class coincollect : MonoBehaviour {
 
-	public static int i;
+	public static int coins;
 }

@@ -26,7 +26,7 @@ public class Fuelfilling : MonoBehaviour
 	{
 		currentfuel=FuelTank._currentFuel;
 			// Needs more than 30 coins, so a player with exactly 30 gets the "not enough" branch.
-			if (flage.Equals (false) && coincollect.i > 30) {
+			if (flage.Equals (false) && coincollect.coins > 30) {
 					AxisCarController.Brake = 10f;
 					AxisCarController.Race = 0f;
 					touchscreen.loadingbar = true;
@@ -35,7 +35,7 @@ public class Fuelfilling : MonoBehaviour
 						touchscreen.iscollect = true;
 						// Sets the tank to a fixed level rather than adding to it.
 						FuelTank._currentFuel = 0.02f;
-						coincollect.i -= 30;
+						coincollect.coins -= 30;
 				} else {
 					touchscreen.isfuelcollect = true;
 					print ("not enough amount");

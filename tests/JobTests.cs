@@ -78,14 +78,14 @@ public class JobTests
 		Assert.Same(car, fuel.car);
 		touchscreen.isfuelcollect = false;
 		AxisCarController.Race = AxisCarController.Brake = 5;
-		coincollect.i = 30;
+		coincollect.coins = 30;
 		fuel.OnTriggerEnter(null);
-		Assert.Equal(30, coincollect.i);
+		Assert.Equal(30, coincollect.coins);
 		Assert.True(touchscreen.isfuelcollect);
 		Assert.Equal("not enough amount\n", output.ToString());
-		coincollect.i = 31;
+		coincollect.coins = 31;
 		fuel.OnTriggerEnter(null);
-		Assert.Equal(1, coincollect.i);
+		Assert.Equal(1, coincollect.coins);
 		Assert.Equal(0.02f, FuelTank._currentFuel);
 		Assert.True(touchscreen.loadingbar && touchscreen.iscollect);
 		Assert.Equal(1, touchscreen.temp1);
