@@ -3,7 +3,7 @@ using UnityEngine;
 public class Raycastcollisionright : MonoBehaviour
 {
 	
-	RaycastHit cast;
+	RaycastHit hit;
 	float height=3;
 	
 	void Start()
@@ -17,8 +17,8 @@ public class Raycastcollisionright : MonoBehaviour
 		Debug.DrawRay (transform.position, Vector3.right * height, Color.white);
 		// Casts along world +X for up to height units; only an object named exactly Terrain
 		// counts.
-		if (Physics.Raycast (transform.position, Vector3.right, out cast, height)) {
-			if (cast.transform.name == "Terrain") {
+		if (Physics.Raycast (transform.position, Vector3.right, out hit, height)) {
+			if (hit.transform.name == "Terrain") {
 				touchscreen.isCrashed= true;
 			}
 		}
