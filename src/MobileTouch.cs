@@ -17,14 +17,14 @@ public class MobileTouch : MonoBehaviour
 
 	public void Begin(Touch touch)
 	{
-		Vector2 vector = new Vector2(touch.position.x, (float)Screen.height - touch.position.y);
+		Vector2 vector = new Vector2(touch.position.x, Screen.height - touch.position.y);
 	}
 
 	public void Update(Touch touch)
 	{
 		this.touch = touch;
 		// Flips y to a top-left origin: on a 1080-high screen, y 100 becomes 980.
-		Vector2 vector = new Vector2(touch.position.x, (float)Screen.height - touch.position.y);
+		Vector2 vector = new Vector2(touch.position.x, Screen.height - touch.position.y);
 		// Stays set until Clean runs, so each change is handled once.
 		this.isDirty = true;
 	}
